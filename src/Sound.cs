@@ -65,8 +65,7 @@ namespace Sound
         /// </summary>
         public void SetSpecialTasks()
         {
-            List<IMalNodeExtension> list = this.MalNode.ChildExtensionList;
-            foreach (IMalNodeExtension ext in list)
+            foreach (IMalNodeExtension ext in this.MalNode.ChildExtensionList)
             {
                 SoundKanal sound = ext as SoundKanal;
                 if (sound != null)
