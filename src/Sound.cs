@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using IPETRONIK.IPEmotion.Acquisition.MalApi;
 using IPETRONIK.Shared.Types;
 
